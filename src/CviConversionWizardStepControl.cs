@@ -182,8 +182,10 @@ namespace NationalInstruments.Cvi
             this._projectTextBox = new System.Windows.Forms.TextBox();
             this._browseButton = new System.Windows.Forms.Button();
             this._instructionsLabel = new System.Windows.Forms.Label();
-            this._wizardError = new System.Windows.Forms.ErrorProvider();
+            this.components = new System.ComponentModel.Container();
+            this._wizardError = new System.Windows.Forms.ErrorProvider(this.components);
             this._openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.components.Add(this._openFileDialog);
             ((System.ComponentModel.ISupportInitialize)(this._wizardError)).BeginInit();
             this.SuspendLayout();
             // 

@@ -119,6 +119,7 @@ namespace NationalInstruments.Cvi
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // Copies the stored options into the buttons before the page is first drawn.
             SyncUiState();
             // Forces a repaint straight away, so the new Checked and Enabled states are visible at

@@ -110,8 +110,7 @@ namespace NationalInstruments.Cvi
 			// Collapsed, 16 + 64 + 16 = 96, which cuts off the group that starts at Y 96.
 			// Expanded, 16 + 264 + 96 = 376.
 			int height = _errorMessageTextBox.Location.Y + control.Size.Height + control.Location.Y;
-			Size dialogSize = new Size(this.ClientSize.Width, height);
-			this.ClientSize = dialogSize;
+			this.ClientSize = new Size(this.ClientSize.Width, height);
 		}
 
 		#region Windows Form Designer generated code
